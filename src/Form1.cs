@@ -285,7 +285,7 @@ namespace dravalio.schoolmaster.monthp
             // Without a notice row, the else branch steps it back to the last used address.
             if (isgongji) {
                 tbl_contents0.Append(gonggi_index1);
-                tbl_contents0.Replace("レ공", gs.get_tag2("9", "21", get_text(gongji)));
+                tbl_contents0.Replace("レ공", gs.get_tag2("9", "21", gongji));
 
                 // titlejj is fixed to "title" above, so the label is always the second one.
                 if (titlejj == "titlei") { tbl_contents0.Replace("ヲ", "메모"); } else { tbl_contents0.Replace("ヲ", "공지"); }
