@@ -315,7 +315,7 @@ namespace dravalio.schoolmaster.monthp
             StreamWriter sw = new StreamWriter(save_in);
             sw.Write(mmmdefine);
             sw.Close();
-            Process.Start(save_in);
+            open_hwp(save_in);
 
             gs.Dispose();
 
@@ -539,7 +539,7 @@ namespace dravalio.schoolmaster.monthp
             StreamWriter sw = new StreamWriter(save_in);
             sw.Write(mmmdefine);
             sw.Close();
-            Process.Start(save_in);
+            open_hwp(save_in);
 
             gs.Dispose();
         }
@@ -710,7 +710,20 @@ namespace dravalio.schoolmaster.monthp
             StreamWriter sw = new StreamWriter(".\\hwp\\" + title + ".hwp");
             sw.Write(mmmdefine);
             sw.Close();
-            Process.Start(".\\hwp\\" + title + ".hwp");
+            open_hwp(".\\hwp\\" + title + ".hwp");
+        }
+
+        /// <summary>
+        /// Opens the written document with its associated program; on Unix that is xdg-open, since
+        /// Mono cannot open a document itself.
+        /// </summary>
+        private void open_hwp(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix) {
+                Process.Start("xdg-open", "\"" + path.Replace('\\', '/') + "\"");
+            } else {
+                Process.Start(path);
+            }
         }
 
         /// <summary>
