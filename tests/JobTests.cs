@@ -15,8 +15,6 @@ namespace monthp.Tests
     {
         static readonly string built = AppDomain.CurrentDomain.BaseDirectory;
 
-        string own;
-
         public JobTests()
         {
             Environment.CurrentDirectory = built;
@@ -26,21 +24,18 @@ namespace monthp.Tests
         public void Dispose()
         {
             Environment.CurrentDirectory = built;
-            if (own != null) { Directory.Delete(own, true); }
         }
 
-        /// <summary>A working folder of this test's own with the shipped templates and the given settings.</summary>
-        void UseSettings(string ini)
+        /// <summary>A working folder apart from the shipped settings, with the shipped templates and the given settings.</summary>
+        static void UseSettings(string ini)
         {
-            if (own == null) {
-                own = Path.Combine(Path.GetTempPath(), "monthp-" + Guid.NewGuid().ToString("N"));
-                foreach (string file in Directory.GetFiles(Path.Combine(built, "prt_db"), "*", SearchOption.AllDirectories)) {
-                    string to = Path.Combine(own, file.Substring(built.Length).TrimStart('/'));
-                    Directory.CreateDirectory(Path.GetDirectoryName(to));
-                    File.Copy(file, to);
-                }
-                Directory.CreateDirectory(Path.Combine(own, "hwp"));
+            string own = Path.Combine(built, "settings");
+            foreach (string file in Directory.GetFiles(Path.Combine(built, "prt_db"), "*", SearchOption.AllDirectories)) {
+                string to = Path.Combine(own, file.Substring(built.Length).TrimStart('/'));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(file, to, true);
             }
+            Directory.CreateDirectory(Path.Combine(own, "hwp"));
             File.WriteAllText(Path.Combine(own, "print_monp.ini"), ini);
             Environment.CurrentDirectory = own;
         }
