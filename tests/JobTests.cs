@@ -78,12 +78,13 @@ namespace monthp.Tests
             new Form1("2026").save_monthp_hml("3", dd, nae, ilsu, new List<string> { "1주", "2주" }, notice, "2026");
         }
 
-        static void VerticalList(Form1 form, List<string> remarks)
+        static void VerticalList(List<string> remarks)
         {
             var dd = new List<string> { "3.1", "3.2", "3.3" };
             var yuil = new List<string> { "일", "월", "화" };
             var nae = new List<string> { "휴일", "입학식レ&", "" };
             var ilsu = new List<string> { "1", "0", "1" };
+            Form1 form = new Form1("2026");
             if (remarks == null) { form.save_monthp_se_hml("3", dd, yuil, nae, ilsu, "공지", "2026"); }
             else { form.save_monthp_se_hml("3", dd, yuil, nae, ilsu, "공지", "2026", remarks); }
         }
@@ -97,6 +98,7 @@ namespace monthp.Tests
             }
             XElement table = Tables("아싸가오리").Single();
             List<XElement> rows = DataRows(table);
+            // 65 sample rows, then the total row.
             Assert.Equal(66, rows.Count);
             Assert.Equal("합계내", Text(rows.Last()));
             Assert.Equal("2", (string)rows[0].Element("CELL").Attribute("RowSpan"));
@@ -162,7 +164,7 @@ namespace monthp.Tests
         [Fact]
         public void Vertical_list_drops_sundays_and_fills_empty_remarks()
         {
-            VerticalList(new Form1("2026"), null);
+            VerticalList(null);
             List<XElement> rows = DataRows(Tables("3월 행사 일정").Single());
             Assert.Equal(3, rows.Count);
             Assert.Equal("3.2|월|입학식 &|", Text(rows[0]));
@@ -174,7 +176,7 @@ namespace monthp.Tests
         public void Vertical_list_keeps_sundays_and_remarks_by_setting()
         {
             UseSettings("[gyangsic]\ngfont=굴림ロ돋움ロ바탕ロ굴림ロ굴림ロ1ロ2\n[set]\nsetting=0100\n");
-            VerticalList(new Form1("2026"), new List<string> { "쉼", "", "비고" });
+            VerticalList(new List<string> { "쉼", "", "비고" });
             List<XElement> rows = DataRows(Tables("3월 행사 일정").Single());
             Assert.Equal(new[] { "3.1|일|휴일|쉼", "3.2|월|입학식 &|", "3.3|화||비고" }, rows.Select(Text));
         }
