@@ -711,6 +711,8 @@ namespace dravalio.schoolmaster.monthp
             sw.Write(mmmdefine);
             sw.Close();
             open_hwp(".\\hwp\\" + title + ".hwp");
+
+            gs.Dispose();
         }
 
         /// <summary>
