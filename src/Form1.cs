@@ -98,11 +98,11 @@ namespace dravalio.schoolmaster.monthp
             g_siilsu_get.Form1 gs = new g_siilsu_get.Form1(1);
 
             List<string> date_from_nae = new List<string>(nae1.Count);
-            List<int> gongji_kan0 = new List<int>(6);
-            List<int> row0_kan0_ga = new List<int>(7);
+            List<int> row_lines = new List<int>(6);
+            List<int> row_heights = new List<int>(7);
 
             int gongji_kan = 0;
-            int nae_kan_re = 0;
+            int gongji_height = 0;
             string[] nae_from_nae = { "", "", "", "", "", "", "" };
             Font nae_font0 = new Font("굴림", 8f);
             // Cells are narrower in the seven-column layout, so text is measured against a smaller
@@ -125,7 +125,7 @@ namespace dravalio.schoolmaster.monthp
                 nae_from_nae[qqq] = nae_from_nae2;
                 date_from_nae.Add(nae_from_nae2);
                 if (qqq == 6) {
-                    gongji_kan0.Add(gs.get_boxlines_array(nae_from_nae, maxwidth0, nae_font0));
+                    row_lines.Add(gs.get_boxlines_array(nae_from_nae, maxwidth0, nae_font0));
                     // Cleared so text from the previous week is never measured again.
                     for (int t = 0; t < nae_from_nae.Length; t++) { nae_from_nae[t] = ""; }
                     qqq = 0;
@@ -138,28 +138,28 @@ namespace dravalio.schoolmaster.monthp
 
             // Row height = minimum + 880 per line beyond the first; 3 lines give 2030 + 2 × 880 =
             // 3790. Zero lines also get the minimum.
-            int mybase0 = 2030;//최소값
-            int getdd0 = 880;
-            int nobi0 = 42269;
+            int min_height = 2030;//최소값
+            int line_height = 880;
+            int page_height = 42269;
             int sumvalue0 = 0;
-            for (int k = 0; k < gongji_kan0.Count; k++) {
+            for (int k = 0; k < row_lines.Count; k++) {
                 int get_val = 0;
-                if (gongji_kan0[k] > 0) { get_val = mybase0 + (gongji_kan0[k] - 1) * getdd0; } else { get_val = mybase0; }
+                if (row_lines[k] > 0) { get_val = min_height + (row_lines[k] - 1) * line_height; } else { get_val = min_height; }
 
-                row0_kan0_ga.Add(get_val);
+                row_heights.Add(get_val);
                 sumvalue0 += get_val;
             }
             // The notice height is appended after the week heights, so its index equals the number
             // of weeks, which is where week_num ends up after the main loop.
             if (isgongji) {
-                if (gongji_kan > 0) { nae_kan_re = mybase0 + (gongji_kan - 1) * getdd0; } else { nae_kan_re = mybase0; }
-                row0_kan0_ga.Add(nae_kan_re);
-                sumvalue0 += nae_kan_re;
+                if (gongji_kan > 0) { gongji_height = min_height + (gongji_kan - 1) * line_height; } else { gongji_height = min_height; }
+                row_heights.Add(gongji_height);
+                sumvalue0 += gongji_height;
             }
-            // Whatever is left of the page height nobi0 is handed to enurri_give_average with the
+            // Whatever is left of page_height is handed to enurri_give_average with the
             // row list. A shortfall, or a surplus of 100 or less, leaves the heights as computed.
-            int plus_mn = nobi0 - sumvalue0;
-            if (plus_mn > 100) { gs.enurri_give_average(plus_mn, row0_kan0_ga); }
+            int plus_mn = page_height - sumvalue0;
+            if (plus_mn > 100) { gs.enurri_give_average(plus_mn, row_heights); }
             ///////////////////////////////kan 계산 종료////////////////////////////
 
             string heji_count = "6";
@@ -271,7 +271,7 @@ namespace dravalio.schoolmaster.monthp
                 // After the seventh cell, the row's height, address and week label are filled in,
                 // the row is appended and the buffer is cleared for the next week.
                 if (array_num == 6) {
-                    tbl_contents0.Replace("レ높", row0_kan0_ga[week_num].ToString());
+                    tbl_contents0.Replace("レ높", row_heights[week_num].ToString());
                     tbl_contents0.Replace("レ로에", row0num1.ToString());
                     tbl_contents0.Replace("レ주", yuils1[week_num]);
                     mmmdefine.Append(tbl_contents0);
@@ -289,7 +289,7 @@ namespace dravalio.schoolmaster.monthp
 
                 // titlejj is fixed to "title" above, so the label is always the second one.
                 if (titlejj == "titlei") { tbl_contents0.Replace("ヲ", "메모"); } else { tbl_contents0.Replace("ヲ", "공지"); }
-                tbl_contents0.Replace("レ눞", row0_kan0_ga[week_num].ToString());
+                tbl_contents0.Replace("レ눞", row_heights[week_num].ToString());
                 tbl_contents0.Replace("レ로에", row0num1.ToString());
                 mmmdefine.Append(tbl_contents0);
                 heji_count = "1";
@@ -377,14 +377,14 @@ namespace dravalio.schoolmaster.monthp
 
             List<string> nae_list1 = new List<string>(nae1.Count);
             List<string> nae_list12 = new List<string>(nae1.Count);
-            List<int> gongji_kan0 = new List<int>(32);
-            List<int> row0_kan0_ga = new List<int>(32);
+            List<int> row_lines = new List<int>(32);
+            List<int> row_heights = new List<int>(32);
 
             int gongji_kan = 0;
-            int nae_kan_re = 0;
+            int gongji_height = 0;
             Font nae_font0 = new Font("굴림", 8f);
 
-            // Only kept days are added here. nae_list1, nae_list12 and gongji_kan0 are therefore
+            // Only kept days are added here. nae_list1, nae_list12 and row_lines are therefore
             // indexed by kept-row count (week_num below), while dd1, yuil1 and ilsu1 stay indexed
             // by nae_num.
             for (int p = 0; p < nae1.Count; p++) {
@@ -399,31 +399,31 @@ namespace dravalio.schoolmaster.monthp
                     nae_from_nae2 = nae_from_nae2.Trim().TrimEnd(',');
                     nae_list1.Add(nae_from_nae2);
                     nae_list12.Add(bigoo[p]);
-                    gongji_kan0.Add(gs.get_boxlines(nae_from_nae2, 546f, nae_font0));
+                    row_lines.Add(gs.get_boxlines(nae_from_nae2, 546f, nae_font0));
                 }
             }
             if (isgongji_n1) { gongji_kan = gs.get_boxlines(gongji, 659f, nae_font0); }
             nae_font0.Dispose();
 
             // Same rule with a smaller minimum: 2 lines give 900 + 880 = 1780.
-            int mybase0 = 900;//최소값
-            int getdd0 = 880;
-            int nobi0 = 66600;
+            int min_height = 900;//최소값
+            int line_height = 880;
+            int page_height = 66600;
             int sumvalue0 = 0;
-            for (int k = 0; k < gongji_kan0.Count; k++) {
+            for (int k = 0; k < row_lines.Count; k++) {
                 int get_val = 0;
-                if (gongji_kan0[k] > 0) { get_val = mybase0 + (gongji_kan0[k] - 1) * getdd0; } else { get_val = mybase0; }
+                if (row_lines[k] > 0) { get_val = min_height + (row_lines[k] - 1) * line_height; } else { get_val = min_height; }
 
-                row0_kan0_ga.Add(get_val);
+                row_heights.Add(get_val);
                 sumvalue0 += get_val;
             }
             if (isgongji_n1) {
-                if (gongji_kan > 0) { nae_kan_re = mybase0 + (gongji_kan - 1) * getdd0; } else { nae_kan_re = mybase0; }
-                row0_kan0_ga.Add(nae_kan_re);
-                sumvalue0 += nae_kan_re;
+                if (gongji_kan > 0) { gongji_height = min_height + (gongji_kan - 1) * line_height; } else { gongji_height = min_height; }
+                row_heights.Add(gongji_height);
+                sumvalue0 += gongji_height;
             }
-            int plus_mn = nobi0 - sumvalue0;
-            if (plus_mn > 100) { gs.enurri_give_average(plus_mn, row0_kan0_ga); }
+            int plus_mn = page_height - sumvalue0;
+            if (plus_mn > 100) { gs.enurri_give_average(plus_mn, row_heights); }
             ///////////////////////////////kan 계산 종료////////////////////////////
 
 
@@ -506,7 +506,7 @@ namespace dravalio.schoolmaster.monthp
                     }
 
                     #region //ilsu_kansan
-                    tbl_contents0.Replace("レ높", row0_kan0_ga[week_num].ToString());
+                    tbl_contents0.Replace("レ높", row_heights[week_num].ToString());
                     tbl_contents0.Replace("レ로에", row0num1.ToString());
                     mmmdefine.Append(tbl_contents0);
                     tbl_contents0.Remove(0, tbl_contents0.Length);
@@ -520,7 +520,7 @@ namespace dravalio.schoolmaster.monthp
                 tbl_contents0.Append(gonggi_index1);
                 tbl_contents0.Replace("レ공", gs.get_tag2("9", "18", gongji));
                 if (titlejj == "titlei") { tbl_contents0.Replace("ヲ", "메모"); } else { tbl_contents0.Replace("ヲ", "공지"); }
-                tbl_contents0.Replace("レ눞", row0_kan0_ga[week_num].ToString());
+                tbl_contents0.Replace("レ눞", row_heights[week_num].ToString());
                 tbl_contents0.Replace("レ로에", row0num1.ToString());
                 mmmdefine.Append(tbl_contents0);
                 heji_count = "1";
