@@ -162,8 +162,8 @@ namespace dravalio.schoolmaster.monthp
             if (plus_mn > 100) { gs.enurri_give_average(plus_mn, row_heights); }
             ///////////////////////////////kan 계산 종료////////////////////////////
 
-            string heji_count = "6";
-            if (doyil_all) { heji_count = "7"; }
+            string end_col = "6";
+            if (doyil_all) { end_col = "7"; }
 
             // The seven-column layout reads its templates from a separate folder with the same
             // file names.
@@ -292,15 +292,15 @@ namespace dravalio.schoolmaster.monthp
                 tbl_contents0.Replace("レ눞", row_heights[week_num].ToString());
                 tbl_contents0.Replace("レ로에", row0num1.ToString());
                 mmmdefine.Append(tbl_contents0);
-                heji_count = "1";
-            } else { row0num1 -= 1; if (doyil_all) { heji_count = "7"; } }
+                end_col = "1";
+            } else { row0num1 -= 1; if (doyil_all) { end_col = "7"; } }
 
             // The template's merge-range text is swapped for one built from the real last column
-            // and row. namu_end must match the template text exactly, or nothing is replaced.
-            string namu_end = "EndColAddr=\"6\" EndRowAddr=\"10\"";
-            if (doyil_all) { namu_end = "EndColAddr=\"7\" EndRowAddr=\"10\""; }
-            string sss1 = "EndColAddr=\"" + heji_count + "\" EndRowAddr=\"" + row0num1.ToString() + "\"";
-            mmmdefine.Replace(namu_end, sss1);
+            // and row. old_zone_end must match the template text exactly, or nothing is replaced.
+            string old_zone_end = "EndColAddr=\"6\" EndRowAddr=\"10\"";
+            if (doyil_all) { old_zone_end = "EndColAddr=\"7\" EndRowAddr=\"10\""; }
+            string new_zone_end = "EndColAddr=\"" + end_col + "\" EndRowAddr=\"" + row0num1.ToString() + "\"";
+            mmmdefine.Replace(old_zone_end, new_zone_end);
             // One past the last row address.
             int endrow = row0num1 + 1;
             mmmdefine.Replace("レ로카운트", endrow.ToString());
@@ -427,7 +427,7 @@ namespace dravalio.schoolmaster.monthp
             ///////////////////////////////kan 계산 종료////////////////////////////
 
 
-            string heji_count = "3";
+            string end_col = "3";
 
             string fro_file = ".\\prt_db\\monthp\\se\\monthp_pfdb_";
             string mmmtable1 = gs.get_fromfile(fro_file + "2tablehead1");
@@ -523,13 +523,13 @@ namespace dravalio.schoolmaster.monthp
                 tbl_contents0.Replace("レ눞", row_heights[week_num].ToString());
                 tbl_contents0.Replace("レ로에", row0num1.ToString());
                 mmmdefine.Append(tbl_contents0);
-                heji_count = "1";
+                end_col = "1";
             } else { row0num1 -= 1; }
 
             // Same merge-range swap as in the calendar, sized for the four-column table.
-            string namu_end = "EndColAddr=\"3\" EndRowAddr=\"10\"";
-            string sss1 = "EndColAddr=\"" + heji_count + "\" EndRowAddr=\"" + row0num1.ToString() + "\"";
-            mmmdefine.Replace(namu_end, sss1);
+            string old_zone_end = "EndColAddr=\"3\" EndRowAddr=\"10\"";
+            string new_zone_end = "EndColAddr=\"" + end_col + "\" EndRowAddr=\"" + row0num1.ToString() + "\"";
+            mmmdefine.Replace(old_zone_end, new_zone_end);
             int endrow = row0num1 + 1;
             mmmdefine.Replace("レ로카운트", endrow.ToString());
 
