@@ -64,10 +64,9 @@ namespace dravalio.schoolmaster.monthp
             // take the "title" path.
             string titlejj = "title"; //일정 : title, 복무：titleb, 공문：titleg
 
-            List<string> week1 = new List<string>(dd1);
-            List<string> nae_list1 = new List<string>(nae1);
+            List<string> days1 = new List<string>(dd1);
             List<string> nae_ilsu1 = new List<string>(ilsu1);
-            List<string> yuils1 = new List<string>(weekt1);
+            List<string> weekts1 = new List<string>(weekt1);
             ////////////////////////////////설정 가져오기///////////////////////////
             string get_title = inicls.IniControl.getIni(".\\print_monp.ini", "gyangsic", titlejj);
             string hapjung_title = mmth + "월 " + fix_title(get_title, titlejj);
@@ -97,7 +96,7 @@ namespace dravalio.schoolmaster.monthp
 
             g_siilsu_get.Form1 gs = new g_siilsu_get.Form1(1);
 
-            List<string> date_from_nae = new List<string>(nae1.Count);
+            List<string> nae_texts = new List<string>(nae1.Count);
             List<int> row_lines = new List<int>(6);
             List<int> row_heights = new List<int>(7);
 
@@ -109,7 +108,7 @@ namespace dravalio.schoolmaster.monthp
             // width.
             float maxwidth0 = 190f; if (doyil_all) { maxwidth0 = 170f; }
 
-            int qqq = 0;
+            int day_num = 0;
             // Only a full group of seven cells adds a height entry, so nae1 is expected to hold
             // whole weeks.
             for (int p = 0; p < nae1.Count; p++) {
@@ -122,14 +121,14 @@ namespace dravalio.schoolmaster.monthp
                 // "".
                 if (nae_from_nae2.Length > 2) { nae_from_nae2 = nae_from_nae2.TrimEnd('\n').TrimEnd('\r'); }
 
-                nae_from_nae[qqq] = nae_from_nae2;
-                date_from_nae.Add(nae_from_nae2);
-                if (qqq == 6) {
+                nae_from_nae[day_num] = nae_from_nae2;
+                nae_texts.Add(nae_from_nae2);
+                if (day_num == 6) {
                     row_lines.Add(gs.get_boxlines_array(nae_from_nae, maxwidth0, nae_font0));
                     // Cleared so text from the previous week is never measured again.
                     for (int t = 0; t < nae_from_nae.Length; t++) { nae_from_nae[t] = ""; }
-                    qqq = 0;
-                } else { qqq++; }
+                    day_num = 0;
+                } else { day_num++; }
             }
 
             // The notice spans the whole table, so it is measured against a much wider box.
@@ -234,7 +233,7 @@ namespace dravalio.schoolmaster.monthp
             int row0num1 = 2;
             row0num1 += 1;
 
-            for (int nae_num = 0; nae_num < date_from_nae.Count; nae_num++) {
+            for (int nae_num = 0; nae_num < nae_texts.Count; nae_num++) {
                 // The first week uses its own row template; every later week starts a fresh
                 // mmmrow2 at column 0.
                 if (nae_num == 0 && week_num == 0)
@@ -246,9 +245,9 @@ namespace dravalio.schoolmaster.monthp
 
                 // "ロ" marks a day with no date. The cell is left blank but still gets a fill
                 // chosen from ilsu1.
-                if (week1[nae_num] != "ロ") {
-                    tbl_contents0.Replace(topb[array_num], gs.get_text(" " + week1[nae_num] + " "));
-                    tbl_contents0.Replace(topa[array_num], gs.get_tag2("9", "22", date_from_nae[nae_num]));
+                if (days1[nae_num] != "ロ") {
+                    tbl_contents0.Replace(topb[array_num], gs.get_text(" " + days1[nae_num] + " "));
+                    tbl_contents0.Replace(topa[array_num], gs.get_tag2("9", "22", nae_texts[nae_num]));
 
                     // The first week row uses its own set of fill ids.
                     if (week_num == 0) {
@@ -273,7 +272,7 @@ namespace dravalio.schoolmaster.monthp
                 if (array_num == 6) {
                     tbl_contents0.Replace("レ높", row_heights[week_num].ToString());
                     tbl_contents0.Replace("レ로에", row0num1.ToString());
-                    tbl_contents0.Replace("レ주", yuils1[week_num]);
+                    tbl_contents0.Replace("レ주", weekts1[week_num]);
                     mmmdefine.Append(tbl_contents0);
                     tbl_contents0.Remove(0, tbl_contents0.Length);
                     week_num += 1; array_num = 0; row0num1 += 1;
@@ -340,7 +339,7 @@ namespace dravalio.schoolmaster.monthp
             string titlejj = "title"; //일정 : title, 복무：titleb, 공문：titleg, 일정관리 : titlei
 
             List<string> nae_ilsu1 = new List<string>(ilsu1);
-            List<string> week1 = new List<string>(dd1);
+            List<string> days1 = new List<string>(dd1);
 
             ////////////////////////////////설정 가져오기///////////////////////////
             string get_title_n1 = inicls.IniControl.getIni(".\\print_monp.ini", "gyangsic", titlejj);
@@ -366,7 +365,7 @@ namespace dravalio.schoolmaster.monthp
                 // later, so they get neither a height nor a row.
                 for (int p = 0; p < yuil1.Count; p++) {
                     if (yuil1[p] == "일") {
-                        week1[p] = "ロ";
+                        days1[p] = "ロ";
                     }
                 }
             } ////////////
@@ -376,7 +375,7 @@ namespace dravalio.schoolmaster.monthp
             g_siilsu_get.Form1 gs = new g_siilsu_get.Form1(1);
 
             List<string> nae_list1 = new List<string>(nae1.Count);
-            List<string> nae_list12 = new List<string>(nae1.Count);
+            List<string> bigoo_list1 = new List<string>(nae1.Count);
             List<int> row_lines = new List<int>(32);
             List<int> row_heights = new List<int>(32);
 
@@ -384,11 +383,11 @@ namespace dravalio.schoolmaster.monthp
             int gongji_height = 0;
             Font nae_font0 = new Font("굴림", 8f);
 
-            // Only kept days are added here. nae_list1, nae_list12 and row_lines are therefore
-            // indexed by kept-row count (week_num below), while dd1, yuil1 and ilsu1 stay indexed
+            // Only kept days are added here. nae_list1, bigoo_list1 and row_lines are therefore
+            // indexed by kept-row count (kept_num below), while dd1, yuil1 and ilsu1 stay indexed
             // by nae_num.
             for (int p = 0; p < nae1.Count; p++) {
-                if (week1[p] != "ロ") {
+                if (days1[p] != "ロ") {
                     string[] list = nae1[p].Split('レ');
                     string nae_from_nae2 = "";
                     foreach (string s in list) {
@@ -398,7 +397,7 @@ namespace dravalio.schoolmaster.monthp
                     // after trimming is removed.
                     nae_from_nae2 = nae_from_nae2.Trim().TrimEnd(',');
                     nae_list1.Add(nae_from_nae2);
-                    nae_list12.Add(bigoo[p]);
+                    bigoo_list1.Add(bigoo[p]);
                     row_lines.Add(gs.get_boxlines(nae_from_nae2, 546f, nae_font0));
                 }
             }
@@ -478,25 +477,25 @@ namespace dravalio.schoolmaster.monthp
             string[] topc = { "レ월보", "レ화보" };
 
             StringBuilder tbl_contents0 = new StringBuilder(10000);
-            int week_num = 0;
+            int kept_num = 0;
 
             int row0num1 = 2;
             row0num1 += 1;
 
-            for (int nae_num = 0; nae_num < week1.Count; nae_num++) {
-                if (week1[nae_num] != "ロ") {
-                    if (week_num == 0) {
+            for (int nae_num = 0; nae_num < days1.Count; nae_num++) {
+                if (days1[nae_num] != "ロ") {
+                    if (kept_num == 0) {
                         tbl_contents0.Append(mmmrow1);
                     } else {
                         tbl_contents0.Append(mmmrow2);
                     }
 
-                    tbl_contents0.Replace(topa[0], week1[nae_num]);
+                    tbl_contents0.Replace(topa[0], days1[nae_num]);
                     tbl_contents0.Replace(topa[1], yuil1[nae_num]);
-                    tbl_contents0.Replace(topa[2], gs.get_tag2("9", "18", nae_list1[week_num]));
-                    tbl_contents0.Replace(topa[3], gs.get_tag2("9", "18", nae_list12[week_num]));
+                    tbl_contents0.Replace(topa[2], gs.get_tag2("9", "18", nae_list1[kept_num]));
+                    tbl_contents0.Replace(topa[3], gs.get_tag2("9", "18", bigoo_list1[kept_num]));
 
-                    if (week_num == 0) {
+                    if (kept_num == 0) {
                         tbl_contents0.Replace(topc[0], get_boardfill_se(nae_ilsu1[nae_num], true));
                         // Both fill placeholders of a row get the same fill id.
                         tbl_contents0.Replace(topc[1], get_boardfill_se(nae_ilsu1[nae_num], true));
@@ -506,12 +505,12 @@ namespace dravalio.schoolmaster.monthp
                     }
 
                     #region //ilsu_kansan
-                    tbl_contents0.Replace("レ높", row_heights[week_num].ToString());
+                    tbl_contents0.Replace("レ높", row_heights[kept_num].ToString());
                     tbl_contents0.Replace("レ로에", row0num1.ToString());
                     mmmdefine.Append(tbl_contents0);
                     tbl_contents0.Remove(0, tbl_contents0.Length);
 
-                    week_num += 1; row0num1 += 1;
+                    kept_num += 1; row0num1 += 1;
                     #endregion
                 }
             }
@@ -520,7 +519,7 @@ namespace dravalio.schoolmaster.monthp
                 tbl_contents0.Append(gonggi_index1);
                 tbl_contents0.Replace("レ공", gs.get_tag2("9", "18", gongji));
                 if (titlejj == "titlei") { tbl_contents0.Replace("ヲ", "메모"); } else { tbl_contents0.Replace("ヲ", "공지"); }
-                tbl_contents0.Replace("レ눞", row_heights[week_num].ToString());
+                tbl_contents0.Replace("レ눞", row_heights[kept_num].ToString());
                 tbl_contents0.Replace("レ로에", row0num1.ToString());
                 mmmdefine.Append(tbl_contents0);
                 end_col = "1";
