@@ -38,19 +38,19 @@ namespace dravalio.schoolmaster.monthp
         {
             Cursor.Current = Cursors.WaitCursor;
 
-            List<string> nae_ilsu1 = new List<string>();
+            List<string> naelist = new List<string>();
             for (int i = 0; i < 13; i++)
             {
                 // Each row needs at least four fields; save_monthp_list drops any row with fewer.
-                nae_ilsu1.Add("날짜1レ종류レ내용sdfレ비고");
-                nae_ilsu1.Add("날짜1レ종류レ내sdfsd용レ비고sdfsdf");
+                naelist.Add("날짜1レ종류レ내용sdfレ비고");
+                naelist.Add("날짜1レ종류レ내sdfsd용レ비고sdfsdf");
 
-                nae_ilsu1.Add("날짜レ종류レ내용sdfレ비고");
-                nae_ilsu1.Add("날짜レ종류レ내sdfsd용レ비고sdfsdf");
-                nae_ilsu1.Add("날짜レ종류レ내sdfs용レ비sdfs고");
+                naelist.Add("날짜レ종류レ내용sdfレ비고");
+                naelist.Add("날짜レ종류レ내sdfsd용レ비고sdfsdf");
+                naelist.Add("날짜レ종류レ내sdfs용レ비sdfs고");
             }
 
-            save_monthp_list(nae_ilsu1, "아싸가오리", "합계내");
+            save_monthp_list(naelist, "아싸가오리", "합계내");
         }
 
         /// <summary>
@@ -551,12 +551,12 @@ namespace dravalio.schoolmaster.monthp
         public void save_monthp_list(List<string> naelist, string title, string hapgaenae)
         {
             g_siilsu_get.Form1 gs = new g_siilsu_get.Form1(1);
-            int caram = naelist.Count;
+            int entry_count = naelist.Count;
 
-            List<string> weeks1 = new List<string>(caram);
-            List<string> dans1 = new List<string>(caram);
-            List<string> pyos1 = new List<string>(caram); 
-            List<string> bbs1 = new List<string>(caram);
+            List<string> weeks1 = new List<string>(entry_count);
+            List<string> dans1 = new List<string>(entry_count);
+            List<string> pyos1 = new List<string>(entry_count); 
+            List<string> bbs1 = new List<string>(entry_count);
 
             for (int p = 0; p < naelist.Count; p++) {
                 string[] temp1 = naelist[p].Split('レ');
@@ -601,45 +601,45 @@ namespace dravalio.schoolmaster.monthp
             // Walking backwards, each run of equal week labels gets its length on its first row
             // and "0" on the rest. For example, weeks A, A, B give 2, 0, 1. "レ" stands for "no
             // label yet", since no field can contain the split character.
-            List<string> colspan1 = new List<string>();
-            int cc = 1;
-            string uudd = "レ";
+            List<string> rowspan1 = new List<string>();
+            int span_count = 1;
+            string span_week = "レ";
             for (int i6 = weeks1.Count - 1; i6 >= 0; i6--) {
-                if (uudd != "レ") {
-                    if (weeks1[i6] == uudd) {
-                        colspan1.Add("0"); cc += 1;
+                if (span_week != "レ") {
+                    if (weeks1[i6] == span_week) {
+                        rowspan1.Add("0"); span_count += 1;
                     } else {
-                        colspan1.Add(cc.ToString());
-                        cc = 1; uudd = weeks1[i6];
+                        rowspan1.Add(span_count.ToString());
+                        span_count = 1; span_week = weeks1[i6];
                     }
                 } else {
-                    uudd = weeks1[i6];
+                    span_week = weeks1[i6];
                 }
             }
-            if (uudd != "レ") { colspan1.Add(cc.ToString()); }
-            colspan1.Reverse();
+            if (span_week != "レ") { rowspan1.Add(span_count.ToString()); }
+            rowspan1.Reverse();
 
-            // week_tt is the smallest i with i × 38 greater than the row count, so 65 rows give 2.
-            // At 1862 rows or more the loop ends without a match and week_tt stays 1.
-            int week_tt = 1;
+            // page_count is the smallest i with i × 38 greater than the row count, so 65 rows give 2.
+            // At 1862 rows or more the loop ends without a match and page_count stays 1.
+            int page_count = 1;
             for (int i1 = 1; i1 < 50; i1++) {
-                if (i1 * 38 > weeks1.Count) { week_tt = i1; break; }
+                if (i1 * 38 > weeks1.Count) { page_count = i1; break; }
             }
 
-            // Row height = full0 / (rows per part + 1, plus 1 more when the division leaves a
+            // Row height = page_height / (page_rows + 1, plus page_rest = 1 when the division leaves a
             // remainder). For 65 rows: 66 / 2 = 33 with no remainder, and 68742 / 34 = 2021. Any
             // result over 4000 is replaced with 3000, so 5 rows (68742 / 7 = 9820) get 3000.
-            int full0 = 68742;
-            int wee1 = (weeks1.Count+1) / week_tt;
-            int wee2 = 0;
+            int page_height = 68742;
+            int page_rows = (weeks1.Count+1) / page_count;
+            int page_rest = 0;
             
-            if (week_tt > 1 && (weeks1.Count+1) % week_tt > 0) {
-                wee2 = 1;
+            if (page_count > 1 && (weeks1.Count+1) % page_count > 0) {
+                page_rest = 1;
             }
-            int rowpy66 = full0 / (wee1 + 1 + wee2);
-            if (rowpy66 > 4000) { rowpy66 = 3000; }
+            int row_height = page_height / (page_rows + 1 + page_rest);
+            if (row_height > 4000) { row_height = 3000; }
 
-            string rowsu = rowpy66.ToString();
+            string rowsu = row_height.ToString();
             #endregion
 
             #region 본문만들기///////////////////////
@@ -656,9 +656,9 @@ namespace dravalio.schoolmaster.monthp
             // Incremented before each row, so data rows start at address 3.
             int row0num1 = 2;
 
-            for (int caram0 = 0; caram0 < weeks1.Count; caram0++) {
+            for (int entry_num = 0; entry_num < weeks1.Count; entry_num++) {
                 row0num1 += 1;
-                if (caram0 == 0) {
+                if (entry_num == 0) {
                     tbl_contents0.Append(mmmrow1);
                 } else {
                     tbl_contents0.Append(mmmrow2);
@@ -666,20 +666,20 @@ namespace dravalio.schoolmaster.monthp
 
                 // A "0" row sits under a merged week cell, so its week-cell markup (cellweek2) is
                 // cut out of the row template. Otherwise the run length becomes the row span.
-                if (colspan1[caram0] == "0") {
+                if (rowspan1[entry_num] == "0") {
                     tbl_contents0.Replace(cellweek2, "");
                 } else {
-                    tbl_contents0.Replace("レ로스팬주", colspan1[caram0]);
+                    tbl_contents0.Replace("レ로스팬주", rowspan1[entry_num]);
                 }
                 // Span placeholders still present after that default to 1. This must run after the
                 // span above is filled.
                 tbl_contents0.Replace("レ로스팬단", "1");
                 tbl_contents0.Replace("レ로스팬주", "1");
 
-                tbl_contents0.Replace("レ주", gs.get_text(weeks1[caram0]));
-                tbl_contents0.Replace("レ단", gs.get_text(dans1[caram0]));
-                tbl_contents0.Replace("レ학", gs.get_text(pyos1[caram0]));
-                tbl_contents0.Replace("レ템", gs.get_text(bbs1[caram0]));
+                tbl_contents0.Replace("レ주", gs.get_text(weeks1[entry_num]));
+                tbl_contents0.Replace("レ단", gs.get_text(dans1[entry_num]));
+                tbl_contents0.Replace("レ학", gs.get_text(pyos1[entry_num]));
+                tbl_contents0.Replace("レ템", gs.get_text(bbs1[entry_num]));
                 tbl_contents0.Replace("レ높", rowsu);
                 tbl_contents0.Replace("レ로에", row0num1.ToString());
 
