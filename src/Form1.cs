@@ -751,12 +751,12 @@ namespace dravalio.schoolmaster.monthp
         /// Escapes text for the document markup. &amp; must go first, or the &amp; in &amp;lt; and
         /// &amp;gt; would be escaped again.
         /// </summary>
-        private string get_text(string bb)
+        private string get_text(string text)
         {
-            bb = bb.Replace("&", "&amp;");
-            bb = bb.Replace("<", "&lt;");
-            bb = bb.Replace(">", "&gt;");
-            return bb;
+            text = text.Replace("&", "&amp;");
+            text = text.Replace("<", "&lt;");
+            text = text.Replace(">", "&gt;");
+            return text;
         }
 
      
@@ -768,27 +768,27 @@ namespace dravalio.schoolmaster.monthp
         /// </summary>
         private string conv_uninum(string smmd, string ilsu)
         {
-            string qq = "";
+            string tag = "";
 
-            string pp = "<COMPOSE CharShapeSize=\"-4\" CircleType=\"0\" ComposeType=\"0\">";//굴림 8
-            string eeend = "<COMPCHARSHAPE ShapeID=\"-1\" /></COMPOSE>";//굴림의 끝
+            string compose_start = "<COMPOSE CharShapeSize=\"-4\" CircleType=\"0\" ComposeType=\"0\">";//굴림 8
+            string compose_end = "<COMPCHARSHAPE ShapeID=\"-1\" /></COMPOSE>";//굴림의 끝
 
             // An empty date gives an empty CHAR; the tag replace below then has nothing to change.
             if (smmd == "") {
-                qq = "10\"><CHAR></CHAR>";
-                return qq.Replace("<COMPOSE>", pp).Replace("</COMPOSE>", eeend);
+                tag = "10\"><CHAR></CHAR>";
+                return tag.Replace("<COMPOSE>", compose_start).Replace("</COMPOSE>", compose_end);
             } else {
                 if (ilsu == "0" || ilsu == "3" || ilsu == "7" || ilsu == "50" || ilsu == "31" || ilsu == "23" || ilsu == "27" || ilsu == "28") {
-                    qq = "12\"><COMPOSE>" + unico2[Int32.Parse(smmd.Split('.')[1])] + "</COMPOSE>";
+                    tag = "12\"><COMPOSE>" + unico2[Int32.Parse(smmd.Split('.')[1])] + "</COMPOSE>";
                 } else if (ilsu == "8" || ilsu == "9" || ilsu == "10" || ilsu == "11" || ilsu == "12" || ilsu == "13" || ilsu == "30") {
-                    qq = "0\"><COMPOSE>" + unico3[Int32.Parse(smmd.Split('.')[1])] + "</COMPOSE>";
+                    tag = "0\"><COMPOSE>" + unico3[Int32.Parse(smmd.Split('.')[1])] + "</COMPOSE>";
                 } else if (ilsu == "6") {
-                    qq = "13\"><COMPOSE>" + unico1[Int32.Parse(smmd.Split('.')[1])] + "</COMPOSE>";
+                    tag = "13\"><COMPOSE>" + unico1[Int32.Parse(smmd.Split('.')[1])] + "</COMPOSE>";
                 } else {
                     // Codes not listed print the plain number instead of a composed glyph.
-                    qq = "10\"><CHAR>" + smmd.Split('.')[1] + "</CHAR>";
+                    tag = "10\"><CHAR>" + smmd.Split('.')[1] + "</CHAR>";
                 }
-                return qq.Replace("<COMPOSE>", pp).Replace("</COMPOSE>", eeend);
+                return tag.Replace("<COMPOSE>", compose_start).Replace("</COMPOSE>", compose_end);
             }
 
         }
@@ -799,25 +799,25 @@ namespace dravalio.schoolmaster.monthp
         /// </summary>
         private string conv_uninum_g(string smmd, string ilsu)
         {
-            string qq = "";
-            string pp = "<COMPOSE CharShapeSize=\"-4\" CircleType=\"0\" ComposeType=\"0\">";//굴림 8
-            string eeend = "<COMPCHARSHAPE ShapeID=\"-1\" /></COMPOSE>";//굴림의 끝
+            string tag = "";
+            string compose_start = "<COMPOSE CharShapeSize=\"-4\" CircleType=\"0\" ComposeType=\"0\">";//굴림 8
+            string compose_end = "<COMPCHARSHAPE ShapeID=\"-1\" /></COMPOSE>";//굴림의 끝
 
             if (smmd == "") {
-                qq = "12\"><CHAR></CHAR>"; return qq.Replace("<COMPOSE>", pp).Replace("</COMPOSE>", eeend);
+                tag = "12\"><CHAR></CHAR>"; return tag.Replace("<COMPOSE>", compose_start).Replace("</COMPOSE>", compose_end);
             } else {
                 if (ilsu == "3" || ilsu == "7" || ilsu == "26" || ilsu == "27" || ilsu == "28") {
-                    qq = "12\"><COMPOSE>" + unico3[Int32.Parse(smmd.Split('.')[1])] + "</COMPOSE>";
+                    tag = "12\"><COMPOSE>" + unico3[Int32.Parse(smmd.Split('.')[1])] + "</COMPOSE>";
                 } else if (ilsu == "0" || ilsu == "50" || ilsu == "31" || ilsu == "23") {
-                    qq = "13\"><COMPOSE>" + unico3[Int32.Parse(smmd.Split('.')[1])] + "</COMPOSE>";
+                    tag = "13\"><COMPOSE>" + unico3[Int32.Parse(smmd.Split('.')[1])] + "</COMPOSE>";
                 } else if (ilsu == "8" || ilsu == "9" || ilsu == "10" || ilsu == "11" || ilsu == "12" || ilsu == "13" || ilsu == "30") {
-                    qq = "12\"><COMPOSE>" + unico3[Int32.Parse(smmd.Split('.')[1])] + "</COMPOSE>";
+                    tag = "12\"><COMPOSE>" + unico3[Int32.Parse(smmd.Split('.')[1])] + "</COMPOSE>";
                 } else if (ilsu == "6") {
-                    qq = "14\"><COMPOSE>" + unico2[Int32.Parse(smmd.Split('.')[1])] + "</COMPOSE>";
+                    tag = "14\"><COMPOSE>" + unico2[Int32.Parse(smmd.Split('.')[1])] + "</COMPOSE>";
                 } else {
-                    qq = "12\"><COMPOSE>" + unico3[Int32.Parse(smmd.Split('.')[1])] + "</COMPOSE>";
+                    tag = "12\"><COMPOSE>" + unico3[Int32.Parse(smmd.Split('.')[1])] + "</COMPOSE>";
                 }
-                return qq.Replace("<COMPOSE>", pp).Replace("</COMPOSE>", eeend);
+                return tag.Replace("<COMPOSE>", compose_start).Replace("</COMPOSE>", compose_end);
             }
         }
 

@@ -28,12 +28,12 @@ namespace g_siilsu_get
         /// <summary>
         /// Escapes text for the document markup; &amp; goes first.
         /// </summary>
-        public string get_text(string bb)
+        public string get_text(string text)
         {
-            bb = bb.Replace("&", "&amp;");
-            bb = bb.Replace("<", "&lt;");
-            bb = bb.Replace(">", "&gt;");
-            return bb;
+            text = text.Replace("&", "&amp;");
+            text = text.Replace("<", "&lt;");
+            text = text.Replace(">", "&gt;");
+            return text;
         }
 
         /// <summary>
