@@ -359,8 +359,7 @@ namespace dravalio.schoolmaster.monthp
             /////////////////////////////////설정 종료//////////////////////////////
 
             ////////////////////요 일 제 거////////////////////
-            if (setgs_n1[1] == '1') {
-            } else {
+            if (setgs_n1[1] != '1') {
                 // Unless flag 1 is '1', entries whose weekday is "일" are marked "ロ" and skipped
                 // later, so they get neither a height nor a row.
                 for (int p = 0; p < yuil1.Count; p++) {
