@@ -342,24 +342,24 @@ namespace dravalio.schoolmaster.monthp
             List<string> days1 = new List<string>(dd1);
 
             ////////////////////////////////설정 가져오기///////////////////////////
-            string get_title_n1 = inicls.IniControl.getIni(".\\print_monp.ini", "gyangsic", titlejj);
-            string hapjung_title_n1 = mmth + "월 " + fix_title(get_title_n1, titlejj);
+            string get_title = inicls.IniControl.getIni(".\\print_monp.ini", "gyangsic", titlejj);
+            string hapjung_title = mmth + "월 " + fix_title(get_title, titlejj);
 
-            string gulnums_n1 = inicls.IniControl.getIni(".\\print_monp.ini", "gyangsic", "gulnum");
-            if (gulnums_n1 == "error") { gulnums_n1 = "3"; }
-            string[] gul1_n1 = inicls.IniControl.getIni(".\\print_monp.ini", "gyangsic", "guljae").Split('レ');
-            if (gul1_n1.Length != 4) { gul1_n1 = "담당レ부장レ교감レ교장".Split('レ'); }
-            string setgs_n1 = inicls.IniControl.getIni(".\\print_monp.ini", "set", "setting");
-            bool isgongji_n1 = true;
-            if (setgs_n1[3] == '0') { isgongji_n1 = false; }
-            bool isgyangsic_n1 = false;
-            if (setgs_n1[2] == '1') {
-                if (titlejj == "title" || titlejj == "titlej") { isgyangsic_n1 = true; }
+            string gulnums = inicls.IniControl.getIni(".\\print_monp.ini", "gyangsic", "gulnum");
+            if (gulnums == "error") { gulnums = "3"; }
+            string[] gul1 = inicls.IniControl.getIni(".\\print_monp.ini", "gyangsic", "guljae").Split('レ');
+            if (gul1.Length != 4) { gul1 = "담당レ부장レ교감レ교장".Split('レ'); }
+            string setgs = inicls.IniControl.getIni(".\\print_monp.ini", "set", "setting");
+            bool isgongji = true;
+            if (setgs[3] == '0') { isgongji = false; }
+            bool isgyangsic = false;
+            if (setgs[2] == '1') {
+                if (titlejj == "title" || titlejj == "titlej") { isgyangsic = true; }
             }
             /////////////////////////////////설정 종료//////////////////////////////
 
             ////////////////////요 일 제 거////////////////////
-            if (setgs_n1[1] != '1') {
+            if (setgs[1] != '1') {
                 // Unless flag 1 is '1', entries whose weekday is "일" are marked "ロ" and skipped
                 // later, so they get neither a height nor a row.
                 for (int p = 0; p < yuil1.Count; p++) {
@@ -400,7 +400,7 @@ namespace dravalio.schoolmaster.monthp
                     row_lines.Add(gs.get_boxlines(nae_from_nae2, 546f, nae_font0));
                 }
             }
-            if (isgongji_n1) { gongji_kan = gs.get_boxlines(gongji, 659f, nae_font0); }
+            if (isgongji) { gongji_kan = gs.get_boxlines(gongji, 659f, nae_font0); }
             nae_font0.Dispose();
 
             // Same rule with a smaller minimum: 2 lines give 900 + 880 = 1780.
@@ -415,7 +415,7 @@ namespace dravalio.schoolmaster.monthp
                 row_heights.Add(get_val);
                 sumvalue0 += get_val;
             }
-            if (isgongji_n1) {
+            if (isgongji) {
                 if (gongji_kan > 0) { gongji_height = min_height + (gongji_kan - 1) * line_height; } else { gongji_height = min_height; }
                 row_heights.Add(gongji_height);
                 sumvalue0 += gongji_height;
@@ -429,7 +429,7 @@ namespace dravalio.schoolmaster.monthp
 
             string fro_file = ".\\prt_db\\monthp\\se\\monthp_pfdb_";
             string mmmtable1 = gs.get_fromfile(fro_file + "2tablehead1");
-            string gulbase1 = gs.get_fromfile(fro_file + "g" + gulnums_n1);
+            string gulbase1 = gs.get_fromfile(fro_file + "g" + gulnums);
             string mmmtable2 = gs.get_fromfile(fro_file + "2tablehead2");
             string mmmrow1 = gs.get_fromfile(fro_file + "3row1");
             string mmmrow2 = gs.get_fromfile(fro_file + "3row2");
@@ -441,17 +441,17 @@ namespace dravalio.schoolmaster.monthp
             mmmdefine.Append(gs.get_fromfile(fro_file + "1pre"));
             mmmdefine.Append(mmmtable1);
 
-            if (isgyangsic_n1) {
+            if (isgyangsic) {
                 mmmdefine.Append(gulbase1);
-                mmmdefine.Replace("レ결1", gul1_n1[0]);
-                mmmdefine.Replace("レ결2", gul1_n1[1]);
-                mmmdefine.Replace("レ결3", gul1_n1[2]);
-                mmmdefine.Replace("レ결4", gul1_n1[3]);
+                mmmdefine.Replace("レ결1", gul1[0]);
+                mmmdefine.Replace("レ결2", gul1[1]);
+                mmmdefine.Replace("レ결3", gul1[2]);
+                mmmdefine.Replace("レ결4", gul1[3]);
             }
             mmmdefine.Append(mmmtable2);
 
             mmmdefine.Replace("レ날짜", hakyundo + "학년도");
-            mmmdefine.Replace("レ시수표", get_text(hapjung_title_n1));
+            mmmdefine.Replace("レ시수표", get_text(hapjung_title));
 
             ////////////////////////////////셛지값/////////////////////
             string[] fontss = inicls.IniControl.getIni(".\\print_monp.ini", "gyangsic", "gfont").Split('ロ');
@@ -514,7 +514,7 @@ namespace dravalio.schoolmaster.monthp
                 }
             }
 
-            if (isgongji_n1) {
+            if (isgongji) {
                 tbl_contents0.Append(gonggi_index1);
                 tbl_contents0.Replace("レ공", gs.get_tag2("9", "18", gongji));
                 if (titlejj == "titlei") { tbl_contents0.Replace("ヲ", "메모"); } else { tbl_contents0.Replace("ヲ", "공지"); }
@@ -533,7 +533,7 @@ namespace dravalio.schoolmaster.monthp
 
             mmmdefine.Append(gs.get_fromfile(fro_file + "5tail"));
             #endregion 본문만들기끝//////////////////////////
-            string save_in = ".\\hwp\\" + hapjung_title_n1 + ".hwp";
+            string save_in = ".\\hwp\\" + hapjung_title + ".hwp";
             StreamWriter sw = new StreamWriter(save_in);
             sw.Write(mmmdefine);
             sw.Close();
