@@ -195,8 +195,8 @@ namespace dravalio.schoolmaster.monthp
             mmmdefine.Append(mmmtable2);
             // Removes a fixed text run from the head template but keeps the closing tags, so the
             // markup stays balanced.
-            string repath = ", </CHAR></TEXT><TEXT CharShape=\"19\"><CHAR>■</CHAR></TEXT><TEXT CharShape=\"10\"><CHAR>행사일</CHAR></TEXT>";
-            mmmdefine.Replace(repath, "</CHAR></TEXT>");
+            string legend_run = ", </CHAR></TEXT><TEXT CharShape=\"19\"><CHAR>■</CHAR></TEXT><TEXT CharShape=\"10\"><CHAR>행사일</CHAR></TEXT>";
+            mmmdefine.Replace(legend_run, "</CHAR></TEXT>");
 
             mmmdefine.Replace("レ날짜", hakyundo + "학년도");
             mmmdefine.Replace("レ시수표", get_text(hapjung_title));
