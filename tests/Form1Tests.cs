@@ -11,11 +11,11 @@ using Xunit;
 
 namespace monthp.Tests
 {
-    public class JobTests : IDisposable
+    public class Form1Tests : IDisposable
     {
         static readonly string built = AppDomain.CurrentDomain.BaseDirectory;
 
-        public JobTests()
+        public Form1Tests()
         {
             Environment.CurrentDirectory = built;
             Directory.CreateDirectory("hwp");
